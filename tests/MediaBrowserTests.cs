@@ -104,6 +104,28 @@ namespace ReaderMediaBrowser.Tests
 		}
 
 		[Fact]
+		public void ReadEpisode_ReadsTheXmlAndPictureInItsMetadataFolder()
+		{
+			string episode = this.Write("Season 1/S01E02.avi");
+			this.Write("Season 1/metadata/S01E02.xml", "<Item><EpisodeName>Pilot (2)</EpisodeName><Overview>The transceiver.</Overview><Rating>8.1</Rating>"
+				+ "<Directors>|J.J. Abrams|</Directors><GuestStars>|Greg Grunberg|Fredric Lehne|</GuestStars><Writer>Jeffrey Lieber|Damon Lindelof</Writer>"
+				+ "<SeasonNumber>1</SeasonNumber><EpisodeNumber>2</EpisodeNumber></Item>");
+			string picture = this.Write("Season 1/metadata/S01E02.jpg");
+
+			var result = Reader(string.Empty).ReadEpisode(episode);
+
+			Assert.Equal("Pilot (2)", result.Name);
+			Assert.Equal("The transceiver.", result.Overview);
+			Assert.Equal(8.1f, result.Rating);
+			Assert.Equal(new[] { "J.J. Abrams" }, result.Directors);
+			Assert.Equal(new[] { "Greg Grunberg", "Fredric Lehne" }, result.GuestStars);
+			Assert.Equal(new[] { "Jeffrey Lieber", "Damon Lindelof" }, result.Writers);
+			Assert.Equal(1, result.SeasonNumber);
+			Assert.Equal(2, result.Number);
+			Assert.Equal(new[] { picture }, result.Images.Select(u => u.LocalPath));
+		}
+
+		[Fact]
 		public void ReadSeason_GivesItsFolderJpgWhenThereIsOne()
 		{
 			string picture = this.Write("Season 1/folder.jpg");
@@ -145,6 +167,8 @@ namespace ReaderMediaBrowser.Tests
 		{
 			this.Write("mymovies.xml", "<Title><LocalTitle>Big</LocalTitle><IMDBrating /><ProductionYear /><RunningTime /></Title>");
 			this.Write("series.xml", "<Series><SeriesName>Lost</SeriesName><Runtime /></Series>");
+			string episode = this.Write("S01E01.avi");
+			this.Write("metadata/S01E01.xml", "<Item><EpisodeName>Pilot</EpisodeName><Rating /><SeasonNumber /><EpisodeNumber /></Item>");
 			var reader = Reader(string.Empty);
 
 			var movie = reader.ReadMovie(this.root);
@@ -154,6 +178,9 @@ namespace ReaderMediaBrowser.Tests
 			var serie = reader.ReadSerie(this.root);
 			Assert.Equal(new[] { 0f, 0f }, new[] { serie.Rating, serie.Duration });
 			Assert.Empty(serie.CastMembers);
+			var result = reader.ReadEpisode(episode);
+			Assert.Equal(new[] { 0f, 0f, 0f }, new[] { result.Rating, result.SeasonNumber, result.Number });
+			Assert.Empty(result.Images);
 		}
 
 		[Fact]

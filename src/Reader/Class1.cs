@@ -216,7 +216,7 @@ namespace ReaderMediaBrowser
 				// Deserialize the episode metadata
 				Item item = null;
 				FileInfo fi = new FileInfo(mediaLocation);
-				string fullnameMetaDatafile = Path.Combine(fi.Directory.FullName, "metadata\\" + fi.Name.Replace(fi.Extension, ".xml"));
+				string fullnameMetaDatafile = Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".xml"));
 				if (File.Exists(fullnameMetaDatafile))
 				{
 					using (StreamReader sr = new StreamReader(fullnameMetaDatafile))
@@ -230,7 +230,7 @@ namespace ReaderMediaBrowser
 				{
 					Episode episode = new Episode();
 
-					episode.Images = File.Exists(Path.Combine(fi.Directory.FullName, "metadata\\" + fi.Name.Replace(fi.Extension, ".jpg"))) ? new List<Uri> { new Uri(Path.Combine(fi.Directory.FullName, "metadata\\" + fi.Name.Replace(fi.Extension, ".jpg"))) } : new List<Uri>();
+					episode.Images = File.Exists(Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".jpg"))) ? new List<Uri> { new Uri(Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".jpg"))) } : new List<Uri>();
 					episode.Name = item.EpisodeName;
 					episode.Overview = item.Overview;
 					episode.Rating = string.IsNullOrEmpty(item.Rating) ? 0f : float.Parse(item.Rating.ToString());
