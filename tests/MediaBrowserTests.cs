@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using ReaderMediaBrowser;
 using Xunit;
 
 // The tests share one ReaderMediaBrowser.config: none of them runs beside another.
