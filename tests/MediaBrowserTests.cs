@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -18,8 +19,14 @@ namespace ReaderMediaBrowser.Tests
 		/// </summary>
 		private readonly string root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 
+		/// <summary>
+		/// The culture before the test, given back after it.
+		/// </summary>
+		private readonly CultureInfo culture = CultureInfo.CurrentCulture;
+
 		public void Dispose()
 		{
+			CultureInfo.CurrentCulture = this.culture;
 			Directory.Delete(this.root, true);
 		}
 
@@ -57,6 +64,8 @@ namespace ReaderMediaBrowser.Tests
 			string trailer = this.Write("Big/Trailers/trailer.mp4");
 			string picture = this.Write("ibn/People/Tom Hanks/folder.jpg");
 
+			// A comma-decimal culture reads the dot-decimal rating all the same.
+			CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
 			var result = Reader(Path.Combine(this.root, "ibn")).ReadMovie(movie);
 
 			Assert.Equal("Big", result.Title);
@@ -111,6 +120,7 @@ namespace ReaderMediaBrowser.Tests
 				+ "<SeasonNumber>1</SeasonNumber><EpisodeNumber>2</EpisodeNumber></Item>");
 			string picture = this.Write("Season 1/metadata/S01E02.jpg");
 
+			CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
 			var result = Reader(string.Empty).ReadEpisode(episode);
 
 			Assert.Equal("Pilot (2)", result.Name);

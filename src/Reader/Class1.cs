@@ -1,6 +1,7 @@
 using System;
 using System.AddIn;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
@@ -111,7 +112,7 @@ namespace ReaderMediaBrowser
 					movie.Genres = title.Genres != null ? new List<string>(title.Genres) : new List<string>();
 					movie.OriginalTitle = title.OriginalTitle;
 					movie.Overview = title.Description;
-					movie.Rating = string.IsNullOrEmpty(title.IMDBrating) ? 0f : float.Parse(title.IMDBrating);
+					movie.Rating = string.IsNullOrEmpty(title.IMDBrating) ? 0f : float.Parse(title.IMDBrating, CultureInfo.InvariantCulture);
 					movie.Studios = title.Studios != null ? new List<string>(title.Studios) : new List<string>();
 					movie.Title = title.LocalTitle;
 					movie.Year = string.IsNullOrEmpty(title.ProductionYear) ? 0 : int.Parse(title.ProductionYear);
@@ -233,7 +234,7 @@ namespace ReaderMediaBrowser
 					episode.Images = File.Exists(Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".jpg"))) ? new List<Uri> { new Uri(Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".jpg"))) } : new List<Uri>();
 					episode.Name = item.EpisodeName;
 					episode.Overview = item.Overview;
-					episode.Rating = string.IsNullOrEmpty(item.Rating) ? 0f : float.Parse(item.Rating.ToString());
+					episode.Rating = string.IsNullOrEmpty(item.Rating) ? 0f : float.Parse(item.Rating.ToString(), CultureInfo.InvariantCulture);
 					episode.Directors = !string.IsNullOrEmpty(item.Directors) ? item.Directors.Trim(new char[] { '|' })
 															.Split(new char[] { '|' })
 															.ToList() :
