@@ -234,7 +234,7 @@ namespace ReaderMediaBrowser
 					episode.Images = File.Exists(Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".jpg"))) ? new List<Uri> { new Uri(Path.Combine(fi.Directory.FullName, "metadata", fi.Name.Replace(fi.Extension, ".jpg"))) } : new List<Uri>();
 					episode.Name = item.EpisodeName;
 					episode.Overview = item.Overview;
-					episode.Rating = string.IsNullOrEmpty(item.Rating) ? 0f : float.Parse(item.Rating.ToString(), CultureInfo.InvariantCulture);
+					episode.Rating = string.IsNullOrEmpty(item.Rating) ? 0f : float.Parse(item.Rating, CultureInfo.InvariantCulture);
 					episode.Directors = !string.IsNullOrEmpty(item.Directors) ? item.Directors.Trim(new char[] { '|' })
 															.Split(new char[] { '|' })
 															.ToList() :
