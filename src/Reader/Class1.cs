@@ -105,7 +105,7 @@ namespace ReaderMediaBrowser
 							Activity = p.Type,
 							Picture = this.ReadActor(p.Name),
 							Role = p.Role
-						}).ToList());
+						}));
 					}
 
 					movie.Duration = string.IsNullOrEmpty(title.RunningTime) ? 0 : int.Parse(title.RunningTime);
